@@ -317,6 +317,7 @@ namespace WFControlLib
                     OnePageUserCmdLine.SetPageName(pagename);
                     CurrnetPageNumber = pageNum;
                     UserCmdLineSet.SetCurrentPageNumber(pageNum);
+                    OnePageUserCmdLine.SetPageID(pageNum);
                     // The comparison ignores case. A missing AutoTx, or any value other than yes,
                     // is stored as no.
                     if (pageautotx.ToLower() == "yes")
@@ -365,7 +366,7 @@ namespace WFControlLib
             return ret;
         }
 
-        private void CreateStdCmdLineFile(string fpath, string version)
+        public void CreateStdCmdLineFile(string fpath, string version)
         {
             XmlDocument doc = new XmlDocument();
             XmlDeclaration decl = doc.CreateXmlDeclaration("1.0", "utf-8", null);

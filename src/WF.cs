@@ -181,7 +181,7 @@ namespace WFControlLib
         /// <param name="NUM"></param>
         public void SetFrameLenUseBtye(ushort NUM)
         {
-            if (NUM > 2)
+            if (NUM >= 2)
             {
                 FrameLenBtyeNum = 2;
                 radioButtonFrameLen1Byte.Checked = false;

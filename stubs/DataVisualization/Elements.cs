@@ -23,7 +23,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         internal Control Owner;
 
-        internal void Changed()
+        private void Changed()
         {
             if (Owner != null && Owner.IsHandleCreated)
                 Owner.Invalidate();
@@ -31,11 +31,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         protected override void InsertItem(int index, T item)
         {
             base.InsertItem(index, item);
-            Changed();
-        }
-        protected override void SetItem(int index, T item)
-        {
-            base.SetItem(index, item);
             Changed();
         }
         protected override void RemoveItem(int index)
@@ -94,8 +89,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class DataPoint
     {
-        public double XValue;
-        public double YValue;
+        public double XValue { get; set; }
+        public double YValue { get; set; }
     }
 
     public class DataPointCollection : ChartElementCollection<DataPoint>

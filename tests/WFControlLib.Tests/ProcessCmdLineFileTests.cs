@@ -69,8 +69,9 @@ namespace WFControlLib.Tests
 
             Assert.Equal("pagemissing", file.GetCmdLinePage(path, 0).GetResult());
             // 超出页数的请求读第1页
-            Assert.Equal("success", file.GetCmdLinePage(path, 5).GetResult());
-            Assert.Equal(1u, file.GetCmdLinePage(path, 5).GetPageID());
+            UserCmdLine beyond = file.GetCmdLinePage(path, 5);
+            Assert.Equal("success", beyond.GetResult());
+            Assert.Equal(1u, beyond.GetPageID());
         }
 
         [Fact]

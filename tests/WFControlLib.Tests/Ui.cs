@@ -58,7 +58,6 @@ namespace WFControlLib.Tests
                 Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
                 if (form != null)
                 {
-                    timer.Stop();
                     timer.Dispose();
                     answer(form);
                 }

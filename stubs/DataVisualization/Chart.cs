@@ -74,7 +74,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
             int line = Font.Height + 2;
             int top = bounds.Top + 4;
-            // 不停靠在图形区的标题画在最上面
+            // Titles docked to no chart area go at the top
             foreach (Title title in Titles.Where(t => !ChartAreas.Any(a => a.Name == t.DockedToChartArea)))
             {
                 DrawText(g, title.Text, new Rectangle(bounds.Left, top, bounds.Width, line), StringAlignment.Center);
@@ -99,7 +99,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         private void PaintArea(Graphics g, ChartArea area, Rectangle rect, int line)
         {
-            // 轴标题：y 轴在左，x 轴在下
+            // Axis titles: y on the left, x at the bottom
             DrawText(g, area.AxisX.Title, new Rectangle(rect.Left, rect.Bottom - line, rect.Width, line), area.AxisX.TitleAlignment);
             GraphicsState state = g.Save();
             g.TranslateTransform(rect.Left, rect.Bottom - line);
@@ -132,7 +132,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Series[] shown = Series.Where(s => s.ChartArea == area.Name && s.Color != Color.Transparent && s.Points.Count > 0).ToArray();
             if (shown.Length == 0)
                 return;
-            // 按图形区内所有点定比例
+            // Scale to all the points of the area
             double minX = shown.Min(s => s.IsXValueIndexed ? 0 : s.Points.Min(p => p.XValue));
             double maxX = shown.Max(s => s.IsXValueIndexed ? s.Points.Count - 1 : s.Points.Max(p => p.XValue));
             double minY = shown.Min(s => s.Points.Min(p => p.YValue));
@@ -155,7 +155,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 maxY += 1;
             }
 
-            // 点离边框留一点空
+            // Keep the points a little inside the border
             Rectangle data = Rectangle.Inflate(plot, -8, -8);
             foreach (Series series in shown)
             {

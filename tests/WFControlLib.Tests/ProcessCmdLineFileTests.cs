@@ -68,7 +68,7 @@ namespace WFControlLib.Tests
             Assert.False(file.IsOneUserCmdlineFile(other));
 
             Assert.Equal("pagemissing", file.GetCmdLinePage(path, 0).GetResult());
-            // 超出页数的请求读第1页
+            // A page id beyond the page count reads page 1
             UserCmdLine beyond = file.GetCmdLinePage(path, 5);
             Assert.Equal("success", beyond.GetResult());
             Assert.Equal(1u, beyond.GetPageID());

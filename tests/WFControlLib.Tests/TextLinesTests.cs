@@ -22,7 +22,7 @@ namespace WFControlLib.Tests
             Assert.Equal(0u, lines.GetLineButtonClickCnt(0));
             Assert.Equal(0u, lines.LineButtonClickCntDecOne(0));
 
-            // 十六进制行拒绝非十六进制文本：不修剪保存，也不计数
+            // A hex line refuses text that is not hex: it is neither stored trimmed nor counted
             hexText.Text = "12 zz ";
             hexButton.PerformClick();
             Assert.Equal("12 zz ", lines.GetLinesVal(0));

@@ -52,8 +52,7 @@ namespace WFControlLib
             for (int i = 0; i < supportChartAreas; i++)
             {
                 this.ChartAreaName[i] = "Area" + i.ToString();
-                // Init sets titles YY0 to YY5, while a new instance starts with XX0 to XX5.
-                this.chartAreaTitle[i] = "YY" + i.ToString();
+                this.chartAreaTitle[i] = "XX" + i.ToString();
                 this.axisXTitle[i] = "T" + i.ToString();
                 this.axisYTitle[i] = "V" + i.ToString();
             }

@@ -21,7 +21,7 @@ namespace WFControlLib
         private void buttonCancel_Click(object sender, EventArgs e)
         {
             // Closes without raising LineNameText, so the caller receives no name.
-            this.Dispose();
+            this.Close();
         }
 
         private void buttonEnter_Click(object sender, EventArgs e)
@@ -41,7 +41,7 @@ namespace WFControlLib
                     LineNameText(textBoxBtnName.Text);//调用事件
                     this.Close();
                 }
-                else this.Dispose();
+                else this.Close();
             }
         }
 

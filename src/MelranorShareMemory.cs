@@ -157,16 +157,21 @@ namespace WFControlLib
                         //MemoryShareFile 说明application 创建能空间，此时不用判断存不存在
                         Mutex MemoryShareMutex1 = Mutex.OpenExisting( shareMutexName);
                         MemoryShareMutex1.WaitOne();
-                        //映射内存空间
-                        using (MemoryMappedViewStream Output = MemoryShareFile1.CreateViewStream( MemoryOffset, length ))
+                        try
                         {
-                            BinaryWriter Writer = new BinaryWriter(Output);
-                            Writer.Write(Buff, StartIndex, length);
+                            //映射内存空间
+                            using (MemoryMappedViewStream Output = MemoryShareFile1.CreateViewStream( MemoryOffset, length ))
+                            {
+                                BinaryWriter Writer = new BinaryWriter(Output);
+                                Writer.Write(Buff, StartIndex, length);
+                            }
                         }
-
-                        // This release is skipped if the write throws, and the mutex stays held by
-                        // this thread.
-                        MemoryShareMutex1.ReleaseMutex();
+                        finally
+                        {
+                            // Released and closed even when the write throws.
+                            MemoryShareMutex1.ReleaseMutex();
+                            MemoryShareMutex1.Close();
+                        }
                     } 
                             
                 }
@@ -190,17 +195,24 @@ namespace WFControlLib
                     {
                         Mutex MemoryShareMutex1 = Mutex.OpenExisting(shareMutexName);
                         MemoryShareMutex1.WaitOne();
-                        // Same view limits as the write: MemoryOffset plus length must lie within
-                        // the mapping.
-                        using (MemoryMappedViewStream Input = MemoryShareFile1.CreateViewStream( MemoryOffset, length ))
+                        try
                         {
-                            BinaryReader Reader = new BinaryReader(Input);
+                            // Same view limits as the write: MemoryOffset plus length must lie within
+                            // the mapping.
+                            using (MemoryMappedViewStream Input = MemoryShareFile1.CreateViewStream( MemoryOffset, length ))
+                            {
+                                BinaryReader Reader = new BinaryReader(Input);
 
-                            // readCount can be less than length, and stays 0 when the mapping does
-                            // not exist.
-                            readCount = Reader.Read(Buff, StartIndex, length);
+                                // readCount can be less than length, and stays 0 when the mapping does
+                                // not exist.
+                                readCount = Reader.Read(Buff, StartIndex, length);
+                            }
                         }
-                        MemoryShareMutex1.ReleaseMutex();
+                        finally
+                        {
+                            MemoryShareMutex1.ReleaseMutex();
+                            MemoryShareMutex1.Close();
+                        }
                     }
                 }
                 catch (FileNotFoundException)

@@ -200,6 +200,8 @@ namespace WFControlLib
                 if (e.GetAttribute("name") != "cmdline")
                     return false;
             }
+            if (nodeList.Count == 0)
+                return false;
 
             nodeList = root.SelectNodes("/userdata/setting");
             // Every setting element is applied in document order, so one appended by
@@ -613,7 +615,7 @@ namespace WFControlLib
                 if (e.GetAttribute("name") != "cmdline")
                     return false;
             }
-            return true;
+            return nodeList.Count > 0;
 
         }
     }

@@ -117,9 +117,10 @@ namespace WFControlLib
                     case 16:
                         this.Size = new Size(y, 462);
                         break;
-                    // For 17 to 20 lines the size is left as it is, so the designer height of 505
-                    // or whatever the host set stays.
+                    // For 17 to 20 lines the designer height of 505 is restored, which shows all 20
+                    // rows.
                     default:
+                        this.Size = new Size(y, 505);
                         break;
                 }
             }
@@ -148,9 +149,10 @@ namespace WFControlLib
             for (int i = 0; i < 20; i++)
             {
                 LinesVal[i] = "";
-                // Default names use the 0-based index, so line 1 is named "未定义0".
-                LinesName[i] = "未定义" + i.ToString();
-                // This fills the old-flag array, not LinesNameOld, with the default names. That
+                // Default names are numbered from 1 like the designer captions, so line 1 is named
+                // "未定义1".
+                LinesName[i] = "未定义" + (i + 1).ToString();
+                // This fills the old-flag array, not LinesNameOld, with "未定义" plus the index. That
                 // makes every line differ from LinesHex on the first timer tick.
                 LinesHexOld[i] = "未定义" + i.ToString();
                 LinesHex[i] = "ASCII";
@@ -392,9 +394,8 @@ namespace WFControlLib
         private void buttonL1_Click(object sender, EventArgs e)
         {
             string buffPost;
-            // The empty test uses the untrimmed text. Text of only spaces passes this test and is
-            // then stored as an empty string after Trim.
-            if (textL1.Text == "")
+            // Text of only spaces counts as empty too.
+            if (textL1.Text.Trim() == "")
                 System.Windows.Forms.MessageBox.Show("发送内容不能为空，请输入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
@@ -424,7 +425,7 @@ namespace WFControlLib
         private void buttonL2_Click(object sender, EventArgs e)
         {
             string buffPost;
-            if (textL2.Text == "")
+            if (textL2.Text.Trim() == "")
                 System.Windows.Forms.MessageBox.Show("发送内容不能为空，请输入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
@@ -451,7 +452,7 @@ namespace WFControlLib
         private void buttonL3_Click(object sender, EventArgs e)
         {
             string buffPost;
-            if (textL3.Text == "")
+            if (textL3.Text.Trim() == "")
                 System.Windows.Forms.MessageBox.Show("发送内容不能为空，请输入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
@@ -476,7 +477,7 @@ namespace WFControlLib
         private void buttonL4_Click(object sender, EventArgs e)
         {
             string buffPost;
-            if (textL4.Text == "")
+            if (textL4.Text.Trim() == "")
                 System.Windows.Forms.MessageBox.Show("发送内容不能为空，请输入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
@@ -501,7 +502,7 @@ namespace WFControlLib
         private void buttonL5_Click(object sender, EventArgs e)
         {
             string buffPost;
-            if (textL5.Text == "")
+            if (textL5.Text.Trim() == "")
                 System.Windows.Forms.MessageBox.Show("发送内容不能为空，请输入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
@@ -526,7 +527,7 @@ namespace WFControlLib
         private void buttonL6_Click(object sender, EventArgs e)
         {
             string buffPost;
-            if (textL6.Text == "")
+            if (textL6.Text.Trim() == "")
                 System.Windows.Forms.MessageBox.Show("发送内容不能为空，请输入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
@@ -551,7 +552,7 @@ namespace WFControlLib
         private void buttonL7_Click(object sender, EventArgs e)
         {
             string buffPost;
-            if (textL7.Text == "")
+            if (textL7.Text.Trim() == "")
                 System.Windows.Forms.MessageBox.Show("发送内容不能为空，请输入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
@@ -576,7 +577,7 @@ namespace WFControlLib
         private void buttonL8_Click(object sender, EventArgs e)
         {
             string buffPost;
-            if (textL8.Text == "")
+            if (textL8.Text.Trim() == "")
                 System.Windows.Forms.MessageBox.Show("发送内容不能为空，请输入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
@@ -601,7 +602,7 @@ namespace WFControlLib
         private void buttonL9_Click(object sender, EventArgs e)
         {
             string buffPost;
-            if (textL9.Text == "")
+            if (textL9.Text.Trim() == "")
                 System.Windows.Forms.MessageBox.Show("发送内容不能为空，请输入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
@@ -626,7 +627,7 @@ namespace WFControlLib
         private void buttonL10_Click(object sender, EventArgs e)
         {
             string buffPost;
-            if (textL10.Text == "")
+            if (textL10.Text.Trim() == "")
                 System.Windows.Forms.MessageBox.Show("发送内容不能为空，请输入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
@@ -651,7 +652,7 @@ namespace WFControlLib
         private void buttonL11_Click(object sender, EventArgs e)
         {
             string buffPost;
-            if (textL11.Text == "")
+            if (textL11.Text.Trim() == "")
                 System.Windows.Forms.MessageBox.Show("发送内容不能为空，请输入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
@@ -676,7 +677,7 @@ namespace WFControlLib
         private void buttonL12_Click(object sender, EventArgs e)
         {
             string buffPost;
-            if (textL12.Text == "")
+            if (textL12.Text.Trim() == "")
                 System.Windows.Forms.MessageBox.Show("发送内容不能为空，请输入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
@@ -701,7 +702,7 @@ namespace WFControlLib
         private void buttonL13_Click(object sender, EventArgs e)
         {
             string buffPost;
-            if (textL13.Text == "")
+            if (textL13.Text.Trim() == "")
                 System.Windows.Forms.MessageBox.Show("发送内容不能为空，请输入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
@@ -726,7 +727,7 @@ namespace WFControlLib
         private void buttonL14_Click(object sender, EventArgs e)
         {
             string buffPost;
-            if (textL14.Text == "")
+            if (textL14.Text.Trim() == "")
                 System.Windows.Forms.MessageBox.Show("发送内容不能为空，请输入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
@@ -751,7 +752,7 @@ namespace WFControlLib
         private void buttonL15_Click(object sender, EventArgs e)
         {
             string buffPost;
-            if (textL15.Text == "")
+            if (textL15.Text.Trim() == "")
                 System.Windows.Forms.MessageBox.Show("发送内容不能为空，请输入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
@@ -776,7 +777,7 @@ namespace WFControlLib
         private void buttonL16_Click(object sender, EventArgs e)
         {
             string buffPost;
-            if (textL16.Text == "")
+            if (textL16.Text.Trim() == "")
                 System.Windows.Forms.MessageBox.Show("发送内容不能为空，请输入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
@@ -801,7 +802,7 @@ namespace WFControlLib
         private void buttonL17_Click(object sender, EventArgs e)
         {
             string buffPost;
-            if (textL17.Text == "")
+            if (textL17.Text.Trim() == "")
                 System.Windows.Forms.MessageBox.Show("发送内容不能为空，请输入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
@@ -826,7 +827,7 @@ namespace WFControlLib
         private void buttonL18_Click(object sender, EventArgs e)
         {
             string buffPost;
-            if (textL18.Text == "")
+            if (textL18.Text.Trim() == "")
                 System.Windows.Forms.MessageBox.Show("发送内容不能为空，请输入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
@@ -851,7 +852,7 @@ namespace WFControlLib
         private void buttonL19_Click(object sender, EventArgs e)
         {
             string buffPost;
-            if (textL19.Text == "")
+            if (textL19.Text.Trim() == "")
                 System.Windows.Forms.MessageBox.Show("发送内容不能为空，请输入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
@@ -876,7 +877,7 @@ namespace WFControlLib
         private void buttonL20_Click(object sender, EventArgs e)
         {
             string buffPost;
-            if (textL20.Text == "")
+            if (textL20.Text.Trim() == "")
                 System.Windows.Forms.MessageBox.Show("发送内容不能为空，请输入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
@@ -937,6 +938,7 @@ namespace WFControlLib
                 // Detaching removes the delegate that was added, because delegates that wrap the
                 // same method on the same instance compare equal.
                 formName.LineNameText -= new newLineNameHandler(SetLineNameText);
+                formName.Dispose();
 
             }
         }
@@ -951,6 +953,7 @@ namespace WFControlLib
                 formName.StartPosition = FormStartPosition.CenterScreen;
                 formName.ShowDialog();
                 formName.LineNameText -= new newLineNameHandler(SetLineNameText);
+                formName.Dispose();
             }
         }
 
@@ -964,6 +967,7 @@ namespace WFControlLib
                 formName.StartPosition = FormStartPosition.CenterScreen;
                 formName.ShowDialog();
                 formName.LineNameText -= new newLineNameHandler(SetLineNameText);
+                formName.Dispose();
             }
         }
 
@@ -977,6 +981,7 @@ namespace WFControlLib
                 formName.StartPosition = FormStartPosition.CenterScreen;
                 formName.ShowDialog();
                 formName.LineNameText -= new newLineNameHandler(SetLineNameText);
+                formName.Dispose();
             }
         }
 
@@ -990,6 +995,7 @@ namespace WFControlLib
                 formName.StartPosition = FormStartPosition.CenterScreen;
                 formName.ShowDialog();
                 formName.LineNameText -= new newLineNameHandler(SetLineNameText);
+                formName.Dispose();
             }
         }
 
@@ -1003,6 +1009,7 @@ namespace WFControlLib
                 formName.StartPosition = FormStartPosition.CenterScreen;
                 formName.ShowDialog();
                 formName.LineNameText -= new newLineNameHandler(SetLineNameText);
+                formName.Dispose();
             }
         }
 
@@ -1016,6 +1023,7 @@ namespace WFControlLib
                 formName.StartPosition = FormStartPosition.CenterScreen;
                 formName.ShowDialog();
                 formName.LineNameText -= new newLineNameHandler(SetLineNameText);
+                formName.Dispose();
             }
         }
 
@@ -1029,6 +1037,7 @@ namespace WFControlLib
                 formName.StartPosition = FormStartPosition.CenterScreen;
                 formName.ShowDialog();
                 formName.LineNameText -= new newLineNameHandler(SetLineNameText);
+                formName.Dispose();
             }
         }
 
@@ -1042,6 +1051,7 @@ namespace WFControlLib
                 formName.StartPosition = FormStartPosition.CenterScreen;
                 formName.ShowDialog();
                 formName.LineNameText -= new newLineNameHandler(SetLineNameText);
+                formName.Dispose();
             }
         }
 
@@ -1055,6 +1065,7 @@ namespace WFControlLib
                 formName.StartPosition = FormStartPosition.CenterScreen;
                 formName.ShowDialog();
                 formName.LineNameText -= new newLineNameHandler(SetLineNameText);
+                formName.Dispose();
             }
         }
 
@@ -1068,6 +1079,7 @@ namespace WFControlLib
                 formName.StartPosition = FormStartPosition.CenterScreen;
                 formName.ShowDialog();
                 formName.LineNameText -= new newLineNameHandler(SetLineNameText);
+                formName.Dispose();
             }
         }
 
@@ -1081,6 +1093,7 @@ namespace WFControlLib
                 formName.StartPosition = FormStartPosition.CenterScreen;
                 formName.ShowDialog();
                 formName.LineNameText -= new newLineNameHandler(SetLineNameText);
+                formName.Dispose();
             }
         }
 
@@ -1094,6 +1107,7 @@ namespace WFControlLib
                 formName.StartPosition = FormStartPosition.CenterScreen;
                 formName.ShowDialog();
                 formName.LineNameText -= new newLineNameHandler(SetLineNameText);
+                formName.Dispose();
             }
         }
 
@@ -1107,6 +1121,7 @@ namespace WFControlLib
                 formName.StartPosition = FormStartPosition.CenterScreen;
                 formName.ShowDialog();
                 formName.LineNameText -= new newLineNameHandler(SetLineNameText);
+                formName.Dispose();
             }
         }
 
@@ -1120,6 +1135,7 @@ namespace WFControlLib
                 formName.StartPosition = FormStartPosition.CenterScreen;
                 formName.ShowDialog();
                 formName.LineNameText -= new newLineNameHandler(SetLineNameText);
+                formName.Dispose();
             }
         }
 
@@ -1133,6 +1149,7 @@ namespace WFControlLib
                 formName.StartPosition = FormStartPosition.CenterScreen;
                 formName.ShowDialog();
                 formName.LineNameText -= new newLineNameHandler(SetLineNameText);
+                formName.Dispose();
             }
         }
 
@@ -1146,6 +1163,7 @@ namespace WFControlLib
                 formName.StartPosition = FormStartPosition.CenterScreen;
                 formName.ShowDialog();
                 formName.LineNameText -= new newLineNameHandler(SetLineNameText);
+                formName.Dispose();
             }
         }
 
@@ -1159,6 +1177,7 @@ namespace WFControlLib
                 formName.StartPosition = FormStartPosition.CenterScreen;
                 formName.ShowDialog();
                 formName.LineNameText -= new newLineNameHandler(SetLineNameText);
+                formName.Dispose();
             }
         }
 
@@ -1172,6 +1191,7 @@ namespace WFControlLib
                 formName.StartPosition = FormStartPosition.CenterScreen;
                 formName.ShowDialog();
                 formName.LineNameText -= new newLineNameHandler(SetLineNameText);
+                formName.Dispose();
             }
         }
 
@@ -1185,6 +1205,7 @@ namespace WFControlLib
                 formName.StartPosition = FormStartPosition.CenterScreen;
                 formName.ShowDialog();
                 formName.LineNameText -= new newLineNameHandler(SetLineNameText);
+                formName.Dispose();
             }
         }
 
@@ -1201,8 +1222,7 @@ namespace WFControlLib
         {
             uint index = Index;
             // LinesNameOld starts as null, so the first tick always differs. It sets every caption
-            // to the name from StringVarInit. Because that name uses the 0-based index, buttonL1
-            // shows "未定义0", not the designer text "未定义1".
+            // to the name from StringVarInit, the same as the designer text.
             if (GetLinesName(index) != GetLinesNameOld(index))
             {
                 // The shown name is recorded before the switch. An index above 19 is then recorded
@@ -1700,128 +1720,169 @@ namespace WFControlLib
         }
 
         /// <summary>
-        /// Stores every edit at once, so the timer's write-back puts the same text back. The caret
-        /// is then moved to the end, because assigning Text would otherwise put it at the start
-        /// while the user is typing.
+        /// Stores every edit at once, so the timer's write-back puts the same text back. Text that
+        /// the timer put in already equals the stored value, and only then is the caret moved to
+        /// the end, because assigning Text would otherwise put it at the start while the user is
+        /// typing. A typed edit keeps the caret where the user put it.
         /// </summary>
         private void textL1_TextChanged(object sender, EventArgs e)
         {
+            bool pushed = textL1.Text == GetLinesVal(0);
             SetLinesVal(0, textL1.Text);
-            textL1.Select(textL1.TextLength, 0);
+            if (pushed)
+                textL1.Select(textL1.TextLength, 0);
         }
 
         private void textL2_TextChanged(object sender, EventArgs e)
         {
+            bool pushed = textL2.Text == GetLinesVal(1);
             SetLinesVal(1, textL2.Text);
-            textL2.Select(textL2.TextLength, 0);
+            if (pushed)
+                textL2.Select(textL2.TextLength, 0);
         }
 
         private void textL3_TextChanged(object sender, EventArgs e)
         {
+            bool pushed = textL3.Text == GetLinesVal(2);
             SetLinesVal(2, textL3.Text);
-            textL3.Select(textL3.TextLength, 0);
+            if (pushed)
+                textL3.Select(textL3.TextLength, 0);
         }
 
         private void textL4_TextChanged(object sender, EventArgs e)
         {
+            bool pushed = textL4.Text == GetLinesVal(3);
             SetLinesVal(3, textL4.Text);
-            textL4.Select(textL4.TextLength, 0);
+            if (pushed)
+                textL4.Select(textL4.TextLength, 0);
         }
 
         private void textL5_TextChanged(object sender, EventArgs e)
         {
+            bool pushed = textL5.Text == GetLinesVal(4);
             SetLinesVal(4, textL5.Text);
-            textL5.Select(textL5.TextLength, 0);
+            if (pushed)
+                textL5.Select(textL5.TextLength, 0);
         }
 
         private void textL6_TextChanged(object sender, EventArgs e)
         {
+            bool pushed = textL6.Text == GetLinesVal(5);
             SetLinesVal(5, textL6.Text);
-            textL6.Select(textL6.TextLength, 0);
+            if (pushed)
+                textL6.Select(textL6.TextLength, 0);
         }
 
         private void textL7_TextChanged(object sender, EventArgs e)
         {
+            bool pushed = textL7.Text == GetLinesVal(6);
             SetLinesVal(6, textL7.Text);
-            textL7.Select(textL7.TextLength, 0);
+            if (pushed)
+                textL7.Select(textL7.TextLength, 0);
         }
 
         private void textL8_TextChanged(object sender, EventArgs e)
         {
+            bool pushed = textL8.Text == GetLinesVal(7);
             SetLinesVal(7, textL8.Text);
-            textL8.Select(textL8.TextLength, 0);
+            if (pushed)
+                textL8.Select(textL8.TextLength, 0);
         }
 
         private void textL9_TextChanged(object sender, EventArgs e)
         {
+            bool pushed = textL9.Text == GetLinesVal(8);
             SetLinesVal(8, textL9.Text);
-            textL9.Select(textL9.TextLength, 0);
+            if (pushed)
+                textL9.Select(textL9.TextLength, 0);
         }
 
         private void textL10_TextChanged(object sender, EventArgs e)
         {
+            bool pushed = textL10.Text == GetLinesVal(9);
             SetLinesVal(9, textL10.Text);
-            textL10.Select(textL10.TextLength, 0);
+            if (pushed)
+                textL10.Select(textL10.TextLength, 0);
         }
 
         private void textL11_TextChanged(object sender, EventArgs e)
         {
+            bool pushed = textL11.Text == GetLinesVal(10);
             SetLinesVal(10, textL11.Text);
-            textL11.Select(textL11.TextLength, 0);
+            if (pushed)
+                textL11.Select(textL11.TextLength, 0);
         }
 
         private void textL12_TextChanged(object sender, EventArgs e)
         {
+            bool pushed = textL12.Text == GetLinesVal(11);
             SetLinesVal(11, textL12.Text);
-            textL12.Select(textL12.TextLength, 0);
+            if (pushed)
+                textL12.Select(textL12.TextLength, 0);
         }
 
         private void textL13_TextChanged(object sender, EventArgs e)
         {
+            bool pushed = textL13.Text == GetLinesVal(12);
             SetLinesVal(12, textL13.Text);
-            textL13.Select(textL13.TextLength, 0);
+            if (pushed)
+                textL13.Select(textL13.TextLength, 0);
         }
 
         private void textL14_TextChanged(object sender, EventArgs e)
         {
+            bool pushed = textL14.Text == GetLinesVal(13);
             SetLinesVal(13, textL14.Text);
-            textL14.Select(textL14.TextLength, 0);
+            if (pushed)
+                textL14.Select(textL14.TextLength, 0);
         }
 
         private void textL15_TextChanged(object sender, EventArgs e)
         {
+            bool pushed = textL15.Text == GetLinesVal(14);
             SetLinesVal(14, textL15.Text);
-            textL15.Select(textL15.TextLength, 0);
+            if (pushed)
+                textL15.Select(textL15.TextLength, 0);
         }
 
         private void textL16_TextChanged(object sender, EventArgs e)
         {
+            bool pushed = textL16.Text == GetLinesVal(15);
             SetLinesVal(15, textL16.Text);
-            textL16.Select(textL16.TextLength, 0);
+            if (pushed)
+                textL16.Select(textL16.TextLength, 0);
         }
 
         private void textL17_TextChanged(object sender, EventArgs e)
         {
+            bool pushed = textL17.Text == GetLinesVal(16);
             SetLinesVal(16, textL17.Text);
-            textL17.Select(textL17.TextLength, 0);
+            if (pushed)
+                textL17.Select(textL17.TextLength, 0);
         }
 
         private void textL18_TextChanged(object sender, EventArgs e)
         {
+            bool pushed = textL18.Text == GetLinesVal(17);
             SetLinesVal(17, textL18.Text);
-            textL18.Select(textL18.TextLength, 0);
+            if (pushed)
+                textL18.Select(textL18.TextLength, 0);
         }
 
         private void textL19_TextChanged(object sender, EventArgs e)
         {
+            bool pushed = textL19.Text == GetLinesVal(18);
             SetLinesVal(18, textL19.Text);
-            textL19.Select(textL19.TextLength, 0);
+            if (pushed)
+                textL19.Select(textL19.TextLength, 0);
         }
 
         private void textL20_TextChanged(object sender, EventArgs e)
         {
+            bool pushed = textL20.Text == GetLinesVal(19);
             SetLinesVal(19, textL20.Text);
-            textL20.Select(textL20.TextLength, 0);
+            if (pushed)
+                textL20.Select(textL20.TextLength, 0);
         }
 
         /// <summary>

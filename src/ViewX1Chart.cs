@@ -104,7 +104,7 @@ namespace WFControlLib
         private double[] LineYVal = new double[supportSeries];
         private const int axisXSupportPoints =1000;
         private int axisXPointsMax = 100;
-        private int seriesDataIndex = supportSeries; //序列点数据量
+        private int seriesDataIndex = 0; //序列点数据量
         #endregion
         #region 图像类
         /// <summary>
@@ -257,8 +257,8 @@ namespace WFControlLib
             set
             {
                 chartAreaIndexNow = value;
-                // The value is clamped to 5 only when it is above 6, so 6 itself is kept.
-                if (chartAreaIndexNow > supportChartAreas)
+                // Values of 6 or more are clamped to 5, the last area.
+                if (chartAreaIndexNow >= supportChartAreas)
                     chartAreaIndexNow = 5;
 
             }
@@ -336,7 +336,7 @@ namespace WFControlLib
                 {
                     for (i = 0; i < chartAreaAmountNow; i++)
                     {
-                        chart1.ChartAreas[i].AxisX.ScaleView.Size = 5;
+                        chart1.ChartAreas[i].AxisX.ScaleView.Size = GridX;
                         chart1.ChartAreas[i].AxisX.ScrollBar.IsPositionedInside = true;
                         chart1.ChartAreas[i].AxisX.ScrollBar.Enabled = true;
                         chart1.ChartAreas[i].AxisX.ScrollBar.ButtonStyle = ScrollBarButtonStyles.All;
@@ -347,7 +347,7 @@ namespace WFControlLib
                 {
                     for (i = 0; i < chartAreaAmountNow; i++)
                     {
-                        chart1.ChartAreas[i].AxisX.ScaleView.Size = 5;
+                        chart1.ChartAreas[i].AxisX.ScaleView.Size = GridX;
                         chart1.ChartAreas[i].AxisX.ScrollBar.IsPositionedInside = true;
                         chart1.ChartAreas[i].AxisX.ScrollBar.Enabled = false;
                         chart1.ChartAreas[i].AxisX.ScrollBar.ButtonStyle = ScrollBarButtonStyles.All;
@@ -991,9 +991,9 @@ namespace WFControlLib
 
             if (seriesCount < supportSeries)
             {
-                // The new series is appended at the end, but the code writes through LineIndex.
-                // That only refers to it when LineIndex equals the series count before the add.
-                chart1.Series.Add(DispName);
+                // The new series is put at LineIndex, so the code below writes to it. An index
+                // past the series count throws.
+                chart1.Series.Insert(LineIndex, new Series { Name = DispName });
 
                 for (int i = 0; i < supportSeries; i++)
                 {
@@ -1494,10 +1494,9 @@ namespace WFControlLib
                         }
                     }
                 }
-                // This check runs even while adding is disabled, so in fixed mode a full chart
-                // shows the message box again on every call until the points are cleared or
-                // rolling mode is switched on.
-                if (!curveShowCycleFlag && chart1.Series[0].Points.Count >= axisXPointsMax)
+                // The message box shows once, on the call that fills the chart; later calls
+                // find adding disabled and plot nothing.
+                if (lineAddDataEnableFlag && !curveShowCycleFlag && chart1.Series[0].Points.Count >= axisXPointsMax)
                 {
                     //---添加完成后，这里是从后往前看数据，并不是看序列的下标
                     lineAddDataEnableFlag = false;
@@ -1564,8 +1563,9 @@ namespace WFControlLib
                 }
 
                 // The full check also sets res to false, so the call that reaches the limit
-                // reports failure even though its point was added.
-                if (!curveShowCycleFlag && chart1.Series[0].Points.Count >= axisXPointsMax)
+                // reports failure even though its point was added. Later calls return false
+                // without showing the message box again.
+                if (lineAddDataEnableFlag && !curveShowCycleFlag && chart1.Series[0].Points.Count >= axisXPointsMax)
                 {
                     //---添加完成后，这里是从后往前看数据，并不是看序列的下标
                     lineAddDataEnableFlag = false;
@@ -1601,8 +1601,7 @@ namespace WFControlLib
             {
                 chart1.Series[i].Points.Clear();
             }
-            // The X counter starts again from 0 after a clear. The constructor instead leaves it
-            // at supportSeries (20).
+            // The X counter starts again from 0 after a clear, as it does in a new chart.
             seriesDataIndex = 0;
         }
         private void ClearSeriesForReloadConfigFile()

@@ -66,6 +66,9 @@ namespace WFControlLib.Tests
             File.WriteAllText(other, "<userdata name=\"other\"><setting /><pages /></userdata>");
             Assert.Equal("NotCmdNineFile", file.GetCmdLineSet(other, 1).GetResult());
             Assert.False(file.IsOneUserCmdlineFile(other));
+            string unrelated = Path.Combine(dir, "unrelated.xml");
+            File.WriteAllText(unrelated, "<config><setting /></config>");
+            Assert.False(file.IsOneUserCmdlineFile(unrelated));
 
             Assert.Equal("pagemissing", file.GetCmdLinePage(path, 0).GetResult());
             // A page id beyond the page count reads page 1

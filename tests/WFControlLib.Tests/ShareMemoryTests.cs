@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Threading;
 using Xunit;
 
 namespace WFControlLib.Tests
@@ -23,6 +24,14 @@ namespace WFControlLib.Tests
             byte[] read = new byte[5];
             Assert.Equal(3, memory.ReadBytesFromShareMemroy(read, 1, 3, 100));
             Assert.Equal(new byte[] { 0, 1, 2, 3, 0 }, read);
+
+            // Access past the end of the mapping fails and leaves the mutex free for others
+            Assert.ThrowsAny<Exception>(() => memory.WriteBytesToShareMemroy(new byte[10], 0, 10, 5000));
+            Assert.ThrowsAny<Exception>(() => memory.ReadBytesFromShareMemroy(read, 0, 5, 5000));
+            Thread other = new Thread(() => memory.ReadBytesFromShareMemroy(read, 1, 3, 100));
+            other.IsBackground = true;
+            other.Start();
+            Assert.True(other.Join(5000));
         }
 
         [Fact]

@@ -28,11 +28,6 @@ namespace WFControlLib.Tests
             Assert.Equal("12 zz ", lines.GetLinesVal(0));
             Assert.Equal(0u, lines.GetLineButtonClickCnt(0));
 
-            hexText.Text = "   ";
-            hexButton.PerformClick();
-            Assert.Equal("", lines.GetLinesVal(0));
-            Assert.Equal(1u, lines.GetLineButtonClickCnt(0));
-
             Ui.Find<TextBox>(lines, "textL2").Text = " Engineer Setting! ";
             Ui.Find<Button>(lines, "buttonL2").PerformClick();
             Assert.Equal("Engineer Setting!", lines.GetLinesVal(1));
@@ -68,6 +63,17 @@ namespace WFControlLib.Tests
             Assert.Equal("AA BB", Ui.Find<TextBox>(lines, "textL5").Text);
             Assert.True(Ui.Find<CheckBox>(lines, "checkL5").Checked);
             Assert.False(Ui.Find<CheckBox>(lines, "checkL1").Checked);
+
+            // Typing inside the pushed text keeps the caret after the typed character
+            using (Ui.Show(lines))
+            {
+                TextBox text = Ui.Find<TextBox>(lines, "textL5");
+                text.Focus();
+                text.Select(2, 0);
+                Type(text, 'C');
+                Assert.Equal("AAC BB", lines.GetLinesVal(4));
+                Assert.Equal(3, text.SelectionStart);
+            }
         }
 
         [Fact]
@@ -79,7 +85,7 @@ namespace WFControlLib.Tests
             lines.SetLinesName(6, "Stop");
             lines.SetLinesVal(6, "01");
             Ui.Pump();
-            Assert.Equal("未定义6", Ui.Find<Button>(lines, "buttonL7").Text);
+            Assert.Equal("未定义7", Ui.Find<Button>(lines, "buttonL7").Text);
             Assert.Equal("", Ui.Find<TextBox>(lines, "textL7").Text);
 
             lines.SetCfgFileChangeCmdLine(false);
@@ -99,7 +105,7 @@ namespace WFControlLib.Tests
             Assert.Equal(54, lines.Height);
             lines.LineAmount = 25;
             Assert.Equal(20u, lines.LineAmount);
-            Assert.Equal(54, lines.Height);
+            Assert.Equal(505, lines.Height);
         }
 
         [Fact]
@@ -123,6 +129,16 @@ namespace WFControlLib.Tests
         {
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Hands the text box a typed character, as the keyboard does.
+        /// </summary>
+        private static void Type(TextBox box, char key)
+        {
+            Message message = Message.Create(box.Handle, 0x0102, (IntPtr)key, IntPtr.Zero);
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(box, new object[] { message });
         }
 
         [Fact]
@@ -151,6 +167,7 @@ namespace WFControlLib.Tests
         public void EmptyNameKeepsDialogOpenAndCancelRenamesNothing()
         {
             TextLines lines = new TextLines();
+            Form host = Ui.Show(lines);
             Ui.Find<CheckBox>(lines, "checkBoxDefineBtnText").Checked = true;
             string prompt = null;
             bool openAfterEnter = false;
@@ -168,7 +185,10 @@ namespace WFControlLib.Tests
 
             Assert.Equal("请输入名称", prompt);
             Assert.True(openAfterEnter);
-            Assert.Equal("未定义2", lines.GetLinesName(2));
+            Assert.Equal("未定义3", lines.GetLinesName(2));
+            // Cancel leaves the host window usable
+            Assert.True(host.Enabled);
+            host.Dispose();
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
 
@@ -73,6 +74,13 @@ namespace WFControlLib.Tests
             Assert.All(chart.Series, s => Assert.Equal(SeriesChartType.Line, s.ChartType));
             view.CurveType = "bogus";
             Assert.Equal(SeriesChartType.Spline, chart.Series[0].ChartType);
+
+            // A sample curve put at an index in use goes before the curve there
+            view.SampleLineAddRandomData(0, 2, "r");
+            Assert.Equal(new[] { "r", "a", "b" }, chart.Series.Select(s => s.Name));
+            Assert.Equal(20, chart.Series[0].Points.Count);
+            Assert.Equal("Area1", chart.Series[0].ChartArea);
+            Assert.Empty(chart.Series[1].Points);
         }
 
         [Fact]
@@ -91,6 +99,15 @@ namespace WFControlLib.Tests
             Assert.False(view.LineAddYDataSuccess(new double[] { 4, -4 }));
             Assert.Equal("提示", message);
             Assert.False(view.LineAddDataEnableFlag);
+            Assert.Equal(5, chart.Series[0].Points.Count);
+
+            // A full chart takes no more points and shows no more messages
+            int messages = 0;
+            using (Ui.WhenModal(form => { messages++; form.Close(); }))
+                Assert.False(view.LineAddYDataSuccess(new double[] { 5, -5 }));
+            using (Ui.WhenModal(form => { messages++; form.Close(); }))
+                view.CurveChartAddYData(new double[] { 6, -6 });
+            Assert.Equal(0, messages);
             Assert.Equal(5, chart.Series[0].Points.Count);
 
             view.LineShowCycleFlag = true;

@@ -1720,10 +1720,9 @@ namespace WFControlLib
         }
 
         /// <summary>
-        /// Stores every edit at once, so the timer's write-back puts the same text back. Text that
-        /// the timer put in already equals the stored value, and only then is the caret moved to
-        /// the end, because assigning Text would otherwise put it at the start while the user is
-        /// typing. A typed edit keeps the caret where the user put it.
+        /// Stores every edit at once, so the timer's write-back puts the same text back. Text put in
+        /// by the timer already equals the stored value; only then is the caret moved to the end,
+        /// since assigning Text puts it at the start. A typed edit leaves the caret where it is.
         /// </summary>
         private void textL1_TextChanged(object sender, EventArgs e)
         {

@@ -68,7 +68,6 @@ namespace WFControlLib.Tests
             using (Ui.Show(lines))
             {
                 TextBox text = Ui.Find<TextBox>(lines, "textL5");
-                text.Focus();
                 text.Select(2, 0);
                 Type(text, 'C');
                 Assert.Equal("AAC BB", lines.GetLinesVal(4));

@@ -1726,162 +1726,142 @@ namespace WFControlLib
         /// </summary>
         private void textL1_TextChanged(object sender, EventArgs e)
         {
-            bool pushed = textL1.Text == GetLinesVal(0);
-            SetLinesVal(0, textL1.Text);
-            if (pushed)
+            if (textL1.Text == GetLinesVal(0))
                 textL1.Select(textL1.TextLength, 0);
+            SetLinesVal(0, textL1.Text);
         }
 
         private void textL2_TextChanged(object sender, EventArgs e)
         {
-            bool pushed = textL2.Text == GetLinesVal(1);
-            SetLinesVal(1, textL2.Text);
-            if (pushed)
+            if (textL2.Text == GetLinesVal(1))
                 textL2.Select(textL2.TextLength, 0);
+            SetLinesVal(1, textL2.Text);
         }
 
         private void textL3_TextChanged(object sender, EventArgs e)
         {
-            bool pushed = textL3.Text == GetLinesVal(2);
-            SetLinesVal(2, textL3.Text);
-            if (pushed)
+            if (textL3.Text == GetLinesVal(2))
                 textL3.Select(textL3.TextLength, 0);
+            SetLinesVal(2, textL3.Text);
         }
 
         private void textL4_TextChanged(object sender, EventArgs e)
         {
-            bool pushed = textL4.Text == GetLinesVal(3);
-            SetLinesVal(3, textL4.Text);
-            if (pushed)
+            if (textL4.Text == GetLinesVal(3))
                 textL4.Select(textL4.TextLength, 0);
+            SetLinesVal(3, textL4.Text);
         }
 
         private void textL5_TextChanged(object sender, EventArgs e)
         {
-            bool pushed = textL5.Text == GetLinesVal(4);
-            SetLinesVal(4, textL5.Text);
-            if (pushed)
+            if (textL5.Text == GetLinesVal(4))
                 textL5.Select(textL5.TextLength, 0);
+            SetLinesVal(4, textL5.Text);
         }
 
         private void textL6_TextChanged(object sender, EventArgs e)
         {
-            bool pushed = textL6.Text == GetLinesVal(5);
-            SetLinesVal(5, textL6.Text);
-            if (pushed)
+            if (textL6.Text == GetLinesVal(5))
                 textL6.Select(textL6.TextLength, 0);
+            SetLinesVal(5, textL6.Text);
         }
 
         private void textL7_TextChanged(object sender, EventArgs e)
         {
-            bool pushed = textL7.Text == GetLinesVal(6);
-            SetLinesVal(6, textL7.Text);
-            if (pushed)
+            if (textL7.Text == GetLinesVal(6))
                 textL7.Select(textL7.TextLength, 0);
+            SetLinesVal(6, textL7.Text);
         }
 
         private void textL8_TextChanged(object sender, EventArgs e)
         {
-            bool pushed = textL8.Text == GetLinesVal(7);
-            SetLinesVal(7, textL8.Text);
-            if (pushed)
+            if (textL8.Text == GetLinesVal(7))
                 textL8.Select(textL8.TextLength, 0);
+            SetLinesVal(7, textL8.Text);
         }
 
         private void textL9_TextChanged(object sender, EventArgs e)
         {
-            bool pushed = textL9.Text == GetLinesVal(8);
-            SetLinesVal(8, textL9.Text);
-            if (pushed)
+            if (textL9.Text == GetLinesVal(8))
                 textL9.Select(textL9.TextLength, 0);
+            SetLinesVal(8, textL9.Text);
         }
 
         private void textL10_TextChanged(object sender, EventArgs e)
         {
-            bool pushed = textL10.Text == GetLinesVal(9);
-            SetLinesVal(9, textL10.Text);
-            if (pushed)
+            if (textL10.Text == GetLinesVal(9))
                 textL10.Select(textL10.TextLength, 0);
+            SetLinesVal(9, textL10.Text);
         }
 
         private void textL11_TextChanged(object sender, EventArgs e)
         {
-            bool pushed = textL11.Text == GetLinesVal(10);
-            SetLinesVal(10, textL11.Text);
-            if (pushed)
+            if (textL11.Text == GetLinesVal(10))
                 textL11.Select(textL11.TextLength, 0);
+            SetLinesVal(10, textL11.Text);
         }
 
         private void textL12_TextChanged(object sender, EventArgs e)
         {
-            bool pushed = textL12.Text == GetLinesVal(11);
-            SetLinesVal(11, textL12.Text);
-            if (pushed)
+            if (textL12.Text == GetLinesVal(11))
                 textL12.Select(textL12.TextLength, 0);
+            SetLinesVal(11, textL12.Text);
         }
 
         private void textL13_TextChanged(object sender, EventArgs e)
         {
-            bool pushed = textL13.Text == GetLinesVal(12);
-            SetLinesVal(12, textL13.Text);
-            if (pushed)
+            if (textL13.Text == GetLinesVal(12))
                 textL13.Select(textL13.TextLength, 0);
+            SetLinesVal(12, textL13.Text);
         }
 
         private void textL14_TextChanged(object sender, EventArgs e)
         {
-            bool pushed = textL14.Text == GetLinesVal(13);
-            SetLinesVal(13, textL14.Text);
-            if (pushed)
+            if (textL14.Text == GetLinesVal(13))
                 textL14.Select(textL14.TextLength, 0);
+            SetLinesVal(13, textL14.Text);
         }
 
         private void textL15_TextChanged(object sender, EventArgs e)
         {
-            bool pushed = textL15.Text == GetLinesVal(14);
-            SetLinesVal(14, textL15.Text);
-            if (pushed)
+            if (textL15.Text == GetLinesVal(14))
                 textL15.Select(textL15.TextLength, 0);
+            SetLinesVal(14, textL15.Text);
         }
 
         private void textL16_TextChanged(object sender, EventArgs e)
         {
-            bool pushed = textL16.Text == GetLinesVal(15);
-            SetLinesVal(15, textL16.Text);
-            if (pushed)
+            if (textL16.Text == GetLinesVal(15))
                 textL16.Select(textL16.TextLength, 0);
+            SetLinesVal(15, textL16.Text);
         }
 
         private void textL17_TextChanged(object sender, EventArgs e)
         {
-            bool pushed = textL17.Text == GetLinesVal(16);
-            SetLinesVal(16, textL17.Text);
-            if (pushed)
+            if (textL17.Text == GetLinesVal(16))
                 textL17.Select(textL17.TextLength, 0);
+            SetLinesVal(16, textL17.Text);
         }
 
         private void textL18_TextChanged(object sender, EventArgs e)
         {
-            bool pushed = textL18.Text == GetLinesVal(17);
-            SetLinesVal(17, textL18.Text);
-            if (pushed)
+            if (textL18.Text == GetLinesVal(17))
                 textL18.Select(textL18.TextLength, 0);
+            SetLinesVal(17, textL18.Text);
         }
 
         private void textL19_TextChanged(object sender, EventArgs e)
         {
-            bool pushed = textL19.Text == GetLinesVal(18);
-            SetLinesVal(18, textL19.Text);
-            if (pushed)
+            if (textL19.Text == GetLinesVal(18))
                 textL19.Select(textL19.TextLength, 0);
+            SetLinesVal(18, textL19.Text);
         }
 
         private void textL20_TextChanged(object sender, EventArgs e)
         {
-            bool pushed = textL20.Text == GetLinesVal(19);
-            SetLinesVal(19, textL20.Text);
-            if (pushed)
+            if (textL20.Text == GetLinesVal(19))
                 textL20.Select(textL20.TextLength, 0);
+            SetLinesVal(19, textL20.Text);
         }
 
         /// <summary>

@@ -166,28 +166,29 @@ namespace WFControlLib.Tests
         public void EmptyNameKeepsDialogOpenAndCancelRenamesNothing()
         {
             TextLines lines = new TextLines();
-            Form host = Ui.Show(lines);
-            Ui.Find<CheckBox>(lines, "checkBoxDefineBtnText").Checked = true;
-            string prompt = null;
-            bool openAfterEnter = false;
-            Ui.WhenModal(form =>
+            using (Form host = Ui.Show(lines))
             {
-                TextBox name = Ui.Find<TextBox>(form, "textBoxBtnName");
-                name.Text = "";
-                Ui.Find<Button>(form, "buttonEnter").PerformClick();
-                prompt = name.Text;
-                openAfterEnter = form.Visible;
-                Ui.Find<Button>(form, "buttonCancel").PerformClick();
-            });
+                Ui.Find<CheckBox>(lines, "checkBoxDefineBtnText").Checked = true;
+                string prompt = null;
+                bool openAfterEnter = false;
+                Ui.WhenModal(form =>
+                {
+                    TextBox name = Ui.Find<TextBox>(form, "textBoxBtnName");
+                    name.Text = "";
+                    Ui.Find<Button>(form, "buttonEnter").PerformClick();
+                    prompt = name.Text;
+                    openAfterEnter = form.Visible;
+                    Ui.Find<Button>(form, "buttonCancel").PerformClick();
+                });
 
-            DoubleClick(Ui.Find<TextBox>(lines, "textL3"));
+                DoubleClick(Ui.Find<TextBox>(lines, "textL3"));
 
-            Assert.Equal("请输入名称", prompt);
-            Assert.True(openAfterEnter);
-            Assert.Equal("未定义3", lines.GetLinesName(2));
-            // Cancel leaves the host window usable
-            Assert.True(host.Enabled);
-            host.Dispose();
+                Assert.Equal("请输入名称", prompt);
+                Assert.True(openAfterEnter);
+                Assert.Equal("未定义3", lines.GetLinesName(2));
+                // Cancel leaves the host window usable
+                Assert.True(host.Enabled);
+            }
         }
 
         [Fact]

@@ -178,6 +178,7 @@ namespace WFControlLib
                 catch (FileNotFoundException)
                 {
                     Console.WriteLine("Memory-mapped file does not exist. Run Process A first.");
+                    throw;
                 }
             }
         }
@@ -234,11 +235,11 @@ namespace WFControlLib
         
         public byte[] ReadBytesFromShareMemroy( int count )
         {
-            // The array is always count bytes long. When the mapping is missing, the unread tail
-            // stays zero because the byte count read is not checked.
+            // The array holds only the bytes read, and is empty when the mapping is missing.
             byte[] data = new byte[count];
 
             int bytesRead = ReadBytesFromShareMemroy(data, 0, count, 0);
+            Array.Resize(ref data, bytesRead);
 
             return data;
         }

@@ -204,8 +204,7 @@ namespace WFControlLib
                             {
                                 BinaryReader Reader = new BinaryReader(Input);
 
-                                // readCount can be less than length, and stays 0 when the mapping does
-                                // not exist.
+                                // readCount can be less than length.
                                 readCount = Reader.Read(Buff, StartIndex, length);
                             }
                         }
@@ -219,6 +218,7 @@ namespace WFControlLib
                 catch (FileNotFoundException)
                 {
                     Console.WriteLine("Memory-mapped file does not exist. Run Process A first.");
+                    throw;
                 }
             }
 
@@ -235,11 +235,10 @@ namespace WFControlLib
         
         public byte[] ReadBytesFromShareMemroy( int count )
         {
-            // The array holds only the bytes read, and is empty when the mapping is missing.
+            // The array is always count bytes long; a missing mapping throws before it is returned.
             byte[] data = new byte[count];
 
             int bytesRead = ReadBytesFromShareMemroy(data, 0, count, 0);
-            Array.Resize(ref data, bytesRead);
 
             return data;
         }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Xml;
-using System.Xml; 
 using System.Linq;
 using System.Windows.Forms; 
 
@@ -10,7 +9,7 @@ namespace WFControlLib
     public class ProcessCmdLineFile
     {
         private uint TotalPage = 0;
-        private uint CurrnetPageNumber = 0;
+        private uint CurrentPageNumber = 0;
         private string FilePath = "";
         /// <summary>
         /// Both holders are created once and refilled by every read. The Get methods return these
@@ -41,7 +40,6 @@ namespace WFControlLib
         /// </summary>
         public UserCmdLineSets GetCmdLineSet(uint pageId)
         {
-            string str;
             bool ret = File.Exists(FilePath);
             if (ret)
             {
@@ -53,21 +51,21 @@ namespace WFControlLib
                     ret = decodeStdCmdlinePage(FilePath, pageId);
                     if (ret)
                     {
-                        UserCmdLineSet.SetResult(str = "success");
+                        UserCmdLineSet.SetResult("success");
                     }
                     else
                     {
-                        UserCmdLineSet.SetResult(str = "pagemissing");
+                        UserCmdLineSet.SetResult("pagemissing");
                     }
                 }
                 else
                 {
-                    UserCmdLineSet.SetResult(str = "NotCmdNineFile");
+                    UserCmdLineSet.SetResult("NotCmdNineFile");
                 }
             }
             else
             {
-                UserCmdLineSet.SetResult(str = "FileNotExist");
+                UserCmdLineSet.SetResult("FileNotExist");
             }
 
             return UserCmdLineSet;
@@ -79,7 +77,6 @@ namespace WFControlLib
         /// </summary>
         public UserCmdLine GetCmdLinePage(uint pageId)
         {
-            string str;
             bool ret = File.Exists(FilePath);
             if (ret)
             {
@@ -89,21 +86,21 @@ namespace WFControlLib
                     ret = decodeStdCmdlinePage(FilePath, pageId);
                     if (ret)
                     {
-                        OnePageUserCmdLine.SetResult(str = "success");
+                        OnePageUserCmdLine.SetResult("success");
                     }
                     else
                     {
-                        OnePageUserCmdLine.SetResult(str = "pagemissing");
+                        OnePageUserCmdLine.SetResult("pagemissing");
                     }
                 }
                 else
                 {
-                    OnePageUserCmdLine.SetResult(str = "NotCmdNineFile");
+                    OnePageUserCmdLine.SetResult("NotCmdNineFile");
                 }
             }
             else
             {
-                OnePageUserCmdLine.SetResult(str = "FileNotExist");
+                OnePageUserCmdLine.SetResult("FileNotExist");
             }
 
             return OnePageUserCmdLine;
@@ -115,7 +112,6 @@ namespace WFControlLib
         /// </summary>
         public UserCmdLineSets GetCmdLineSet(string filePath, uint pageId)
         {
-            string str;
             bool ret = File.Exists(filePath);
             if (ret)
             {
@@ -125,21 +121,21 @@ namespace WFControlLib
                     ret = decodeStdCmdlinePage(filePath, pageId);
                     if (ret)
                     {
-                        UserCmdLineSet.SetResult(str = "success");
+                        UserCmdLineSet.SetResult("success");
                     }
                     else
                     {
-                        UserCmdLineSet.SetResult(str = "pagemissing");
+                        UserCmdLineSet.SetResult("pagemissing");
                     }
                 }
                 else
                 {
-                    UserCmdLineSet.SetResult(str = "NotCmdNineFile");
+                    UserCmdLineSet.SetResult("NotCmdNineFile");
                 }
             }
             else
             {
-                UserCmdLineSet.SetResult(str = "FileNotExist");
+                UserCmdLineSet.SetResult("FileNotExist");
             }
 
             return UserCmdLineSet;
@@ -151,7 +147,6 @@ namespace WFControlLib
         /// </summary>
         public UserCmdLine GetCmdLinePage(string filePath, uint pageId)
         {
-            string str;
             bool ret = File.Exists(filePath);
             if (ret)
             {
@@ -161,21 +156,21 @@ namespace WFControlLib
                     ret = decodeStdCmdlinePage(filePath, pageId);
                     if (ret)
                     {
-                        OnePageUserCmdLine.SetResult(str = "success");
+                        OnePageUserCmdLine.SetResult("success");
                     }
                     else
                     {
-                        OnePageUserCmdLine.SetResult(str = "pagemissing");
+                        OnePageUserCmdLine.SetResult("pagemissing");
                     }
                 }
                 else
                 {
-                    OnePageUserCmdLine.SetResult(str = "NotCmdNineFile");
+                    OnePageUserCmdLine.SetResult("NotCmdNineFile");
                 }
             }
             else
             {
-                OnePageUserCmdLine.SetResult(str = "FileNotExist");
+                OnePageUserCmdLine.SetResult("FileNotExist");
             }
 
             return OnePageUserCmdLine;
@@ -218,14 +213,7 @@ namespace WFControlLib
                     localName = item.LocalName.ToLower();
                     if (localName == "used")
                     {
-                        if (text == "yes")
-                        {
-                            UserCmdLineSet.SetFrameCtlWordUse(text);
-                        }
-                        else
-                        {
-                            UserCmdLineSet.SetFrameCtlWordUse(text);
-                        }
+                        UserCmdLineSet.SetFrameCtlWordUse(text);
                     }
                     if (localName == "len")
                     {
@@ -291,10 +279,9 @@ namespace WFControlLib
             TotalPage = (uint)nodeList.Count;
             UserCmdLineSet.SetToatlPageNumber(TotalPage);
             Console.WriteLine("File TotalPage=" + TotalPage);
-            string localName, attdefault;
+            string localName;
             string pagenum, pagename, pageautotx;
             UInt32 pageid;
-            UInt16 childcount;
             string id;
             // A request beyond the page count falls back to page 1: with 3 pages, asking for 5
             // reads page 1. Page 0 is not reset and matches only a page whose id is 0.
@@ -313,11 +300,9 @@ namespace WFControlLib
                 // applied in document order, and ret stays false only when none matches.
                 if (pageid == pageNum)
                 {
-                    childcount = 0;
                     XmlNodeList childnode = node.ChildNodes;
-                    childcount = (UInt16)childnode.Count;
                     OnePageUserCmdLine.SetPageName(pagename);
-                    CurrnetPageNumber = pageNum;
+                    CurrentPageNumber = pageNum;
                     UserCmdLineSet.SetCurrentPageNumber(pageNum);
                     OnePageUserCmdLine.SetPageID(pageNum);
                     // The comparison ignores case. A missing AutoTx, or any value other than yes,
@@ -349,8 +334,8 @@ namespace WFControlLib
                         XmlNodeList txInfLinknodes = childNode.ChildNodes;
                         foreach (XmlNode node1 in txInfLinknodes)
                         {
-                            string value = (string)node1.InnerText;
-                            localName = (string)node1.LocalName;
+                            string value = node1.InnerText;
+                            localName = node1.LocalName;
                             if (localName.ToLower() == "name")
                                 name = value;
                             if (localName.ToLower() == "hex")
@@ -409,9 +394,7 @@ namespace WFControlLib
             e.SetAttribute("id", "1");
             setting.AppendChild(e);
             e.SetAttribute("name", "test");
-            setting.AppendChild(e);
             e.SetAttribute("AutoTx", "no");
-             setting.AppendChild(e);
             for (int i=1;i< 21;i++)
             {
                  XmlElement cmdline = doc.CreateElement("cmdline");
@@ -518,15 +501,12 @@ namespace WFControlLib
             // The name is trimmed here, while AutoTx is written as returned.
             e.SetAttribute("name", PageCmdLine.GetPageName().Trim());
             e.SetAttribute("AutoTx", PageCmdLine.GetPageAutoTx());
-            XmlElement cmdline = doc.CreateElement("cmdline");
-            XmlElement child = doc.CreateElement("name");
+            XmlElement cmdline;
+            XmlElement child;
             UInt16 i = 0;
             string hex, name, text;
             for (i = 0; i < 20; i++)
             {
-                hex = "";
-                name = "";
-                text = "";
                 PageCmdLine.GetCmdLine((UInt16)(i + 1), out hex, out name, out text);
                 cmdline = doc.CreateElement("cmdline");
                 cmdline.SetAttribute("id", (i + 1).ToString());
@@ -576,9 +556,7 @@ namespace WFControlLib
                     {
                         XmlElement el = (XmlElement)childNode;
                         UInt16 cmdid = Convert.ToUInt16(el.GetAttribute("id"));
-                        string name = "";
-                        string hex = "";
-                        string text = "";
+                        string name, hex, text;
                         Console.WriteLine("find cmdline id= "+ cmdid);
                         PageCmdLine.GetCmdLine(cmdid, out hex, out name, out text);
                         XmlNodeList childchildnode = childNode.ChildNodes;

@@ -19,7 +19,7 @@ namespace WFControlLib
         /// <summary>
         /// 长度字节数
         /// </summary>
-        private ushort FrameLenBtyeNum = 1; //默认为1字节的长度
+        private ushort FrameLenByteNum = 1; //默认为1字节的长度
         /// <summary>
         /// 帧头
         /// </summary>
@@ -128,7 +128,7 @@ namespace WFControlLib
             // Both radio handlers fire when the choice switches, including one for the button
             // losing its check. Acting only on the checked button keeps that event from
             // overwriting the value.
-            if (radioButtonFrameLen2Byte.Checked == true) FrameLenBtyeNum = 2;
+            if (radioButtonFrameLen2Byte.Checked == true) FrameLenByteNum = 2;
         }
         /// <summary>
         /// 长度字节数为单字节
@@ -137,7 +137,7 @@ namespace WFControlLib
         /// <param name="e"></param>
         private void radioButtonFrameLen1Byte_CheckedChanged(object sender, EventArgs e)
         {
-            if (radioButtonFrameLen1Byte.Checked == true) FrameLenBtyeNum = 1;
+            if (radioButtonFrameLen1Byte.Checked == true) FrameLenByteNum = 1;
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace WFControlLib
         /// <returns></returns>
         public ushort GetFrameLenUseBtye()
         {
-            return FrameLenBtyeNum;
+            return FrameLenByteNum;
         }
         /// <summary>
         /// 设置长度使用字节数
@@ -183,13 +183,13 @@ namespace WFControlLib
         {
             if (NUM >= 2)
             {
-                FrameLenBtyeNum = 2;
+                FrameLenByteNum = 2;
                 radioButtonFrameLen1Byte.Checked = false;
                 radioButtonFrameLen2Byte.Checked = true;
             }
             else
             {
-                FrameLenBtyeNum = 1;
+                FrameLenByteNum = 1;
                 radioButtonFrameLen1Byte.Checked = true;
                 radioButtonFrameLen2Byte.Checked = false;
             }
@@ -456,21 +456,21 @@ namespace WFControlLib
         /// <returns></returns>
         public string[] GetConfigFileList()
         {
-            string[] candyArray;
+            string[] fileNames;
             // When nothing is found the result is not empty, because "".Split(',') returns one
             // element, an empty string. Extensions are cut at the first dot, so "a.ini,b.txt"
             // gives {"a", "b"}.
             string str = GetConfigListString();
-            candyArray = str.Split(',');
-            for (int i = 0; i < candyArray.Length; i++)//遍历配置文件列表
+            fileNames = str.Split(',');
+            for (int i = 0; i < fileNames.Length; i++)//遍历配置文件列表
             {
-                int k = candyArray[i].IndexOf('.');
+                int k = fileNames[i].IndexOf('.');
                 if (k > 0)
                 {
-                    candyArray[i] = candyArray[i].Remove(k);
+                    fileNames[i] = fileNames[i].Remove(k);
                 }
             }
-            return candyArray;
+            return fileNames;
         }
         /// <summary>
         /// 获得配置文件列表，内容不带文件后缀，无配置文件时返回null
@@ -479,22 +479,22 @@ namespace WFControlLib
         /// <returns></returns>
         public string[] GetConfigFileList(bool hintFlag)
         {
-            string[] candyArray;
+            string[] fileNames;
             string str = GetConfigListString(hintFlag);
             // An empty listing returns null here, instead of the single empty entry the
             // parameterless overload gives.
             if (str != "")
             {
-                candyArray = str.Split(',');
-                for (int i = 0; i < candyArray.Length; i++)//遍历配置文件列表
+                fileNames = str.Split(',');
+                for (int i = 0; i < fileNames.Length; i++)//遍历配置文件列表
                 {
-                    int k = candyArray[i].IndexOf('.');
+                    int k = fileNames[i].IndexOf('.');
                     if (k > 0)
                     {
-                        candyArray[i] = candyArray[i].Remove(k);
+                        fileNames[i] = fileNames[i].Remove(k);
                     }
                 }
-                return candyArray;
+                return fileNames;
             }
             else return null;
         }
@@ -505,25 +505,25 @@ namespace WFControlLib
         /// <returns></returns>
         public string[] GetConfigFileList(bool hintFlag,bool removeFileEnd)
         {
-            string[] candyArray;
+            string[] fileNames;
             string str = GetConfigListString(hintFlag);
             if (str != "")
             {
-                candyArray = str.Split(',');
+                fileNames = str.Split(',');
                 // With removeFileEnd false, the names keep their extensions, e.g. "test.ini".
                 if (removeFileEnd == true)
                 {
-                    for (int i = 0; i < candyArray.Length; i++)//遍历配置文件列表
+                    for (int i = 0; i < fileNames.Length; i++)//遍历配置文件列表
                     {
-                        int k = candyArray[i].IndexOf('.');
+                        int k = fileNames[i].IndexOf('.');
                         if (k > 0)
                         {
-                            candyArray[i] = candyArray[i].Remove(k);
+                            fileNames[i] = fileNames[i].Remove(k);
                         }
                     }
                 }
                 
-                return candyArray;
+                return fileNames;
             }
             else return null;
         }
@@ -535,7 +535,7 @@ namespace WFControlLib
         /// <param name="FileString"></param>
         private void WriteConfigFileString(StreamWriter sw, String FileString)//根据换行符写入
         {
-            string[] candyArray;
+            string[] lines;
 
             // Text without '\r' is split on '\n' and written line by line, so line ends become the
             // writer's newline. A trailing '\n' adds a blank line: "a\nb\n" is written as "a",
@@ -543,10 +543,10 @@ namespace WFControlLib
             // branches runs.
             if (FileString.Contains('\r') == false)
             {
-                candyArray = FileString.Split('\n');
-                for (int i = 0; i < candyArray.Length; i++)//遍历数组
+                lines = FileString.Split('\n');
+                for (int i = 0; i < lines.Length; i++)//遍历数组
                 {
-                    sw.WriteLine(candyArray[i]);
+                    sw.WriteLine(lines[i]);
                 }
             }
             if (FileString.Contains('\r') == true)
@@ -662,27 +662,27 @@ namespace WFControlLib
                     // entry, so "a\nb\n" counts 2.
                     while (sr1.Peek() >= 0)//统计行数
                     {
-                        string s = sr1.ReadLine();
+                        sr1.ReadLine();
                         k++;
                     }
                 }
             }
             else
                 k = 1;
-            string[] str1 = new string[k];
+            string[] lines = new string[k];
             if (fileConfig.Exists)
             {
                 using (StreamReader sr2 = new StreamReader(filePath))
                 {
                     while (sr2.Peek() >= 0)//读取和存储字符串
                     {
-                        str1[i++] = sr2.ReadLine();
+                        lines[i++] = sr2.ReadLine();
                     }
                 }
             }
             else
-                str1[0] = "File Not Exist";
-            return str1;
+                lines[0] = "File Not Exist";
+            return lines;
         }
         /// <summary>
         /// 从配置文件读取字符串,内部为一个大字符串

@@ -55,8 +55,7 @@ namespace WFControlLib
                 // The value is stored before clamping, but the clamp below runs before the getter
                 // can be reached again.
                 lineAmount = value;
-                int x = this.Height;
-                int y = this.Width;
+                int width = this.Width;
 
                 // Clamped to 1..20. A value of 0 or more than 20 is taken as the nearest bound,
                 // not rejected.
@@ -70,57 +69,57 @@ namespace WFControlLib
                 switch (lineAmount)
                 {
                     case 1:
-                        this.Size = new Size(y, 54);
+                        this.Size = new Size(width, 54);
                         break;
                     case 2:
-                        this.Size = new Size(y, 27 * 3);
+                        this.Size = new Size(width, 27 * 3);
                         break;
                     case 3:
-                        this.Size = new Size(y, 27 * 4);
+                        this.Size = new Size(width, 27 * 4);
                         break;
                     case 4:
-                        this.Size = new Size(y, 27 * 5);
+                        this.Size = new Size(width, 27 * 5);
                         break;
                     case 5:
-                        this.Size = new Size(y, 163);
+                        this.Size = new Size(width, 163);
                         break;
                     case 6:
-                        this.Size = new Size(y, 190);
+                        this.Size = new Size(width, 190);
                         break;
                     case 7:
-                        this.Size = new Size(y, 218);
+                        this.Size = new Size(width, 218);
                         break;
                     case 8:
-                        this.Size = new Size(y, 243);
+                        this.Size = new Size(width, 243);
                         break;
                     case 9:
-                        this.Size = new Size(y, 270);
+                        this.Size = new Size(width, 270);
                         break;
                     case 10:
-                        this.Size = new Size(y, 297);
+                        this.Size = new Size(width, 297);
                         break;
                     case 11:
-                        this.Size = new Size(y, 323);
+                        this.Size = new Size(width, 323);
                         break;
                     case 12:
-                        this.Size = new Size(y, 27 * 13);
+                        this.Size = new Size(width, 27 * 13);
                         break;
                     case 13:
-                        this.Size = new Size(y, 375);
+                        this.Size = new Size(width, 375);
                         break;
                     case 14:
-                        this.Size = new Size(y, 402);
+                        this.Size = new Size(width, 402);
                         break;
                     case 15:
-                        this.Size = new Size(y, 27 * 16);
+                        this.Size = new Size(width, 27 * 16);
                         break;
                     case 16:
-                        this.Size = new Size(y, 462);
+                        this.Size = new Size(width, 462);
                         break;
                     // For 17 to 20 lines the designer height of 505 is restored, which shows all 20
                     // rows.
                     default:
-                        this.Size = new Size(y, 505);
+                        this.Size = new Size(width, 505);
                         break;
                 }
             }
@@ -1218,9 +1217,8 @@ namespace WFControlLib
         /// Updates the button caption only when the stored name differs from the last one shown.
         /// This keeps the timer from setting the same Text on each tick.
         /// </summary>
-        private void RenewLineButtonText(uint Index)
+        private void RenewLineButtonText(uint index)
         {
-            uint index = Index;
             // LinesNameOld starts as null, so the first tick always differs. It sets every caption
             // to the name from StringVarInit, the same as the designer text.
             if (GetLinesName(index) != GetLinesNameOld(index))
@@ -1298,10 +1296,9 @@ namespace WFControlLib
         /// Syncs a hex checkbox to the stored flag when the flag differs from the last one applied.
         /// Only "YES" or "NO", in any case, moves the checkbox.
         /// </summary>
-        private void RenewLineFeature(uint Index)
+        private void RenewLineFeature(uint index)
         {
             string featureStr = "";
-            uint index = Index;
             // LinesHexOld starts as "未定义" plus the index, so every line differs on the first tick.
             if (GetLineFeature(index) != GetLineFeatureOld(index))
             {
@@ -1461,9 +1458,8 @@ namespace WFControlLib
         /// Unlike the name and flag refresh, there is no change check here. The value is pushed to
         /// the text box on every call.
         /// </summary>
-        private void RenewLinevVal(uint Index)
+        private void RenewLineVal(uint index)
         {
-            uint index = Index;
             switch (index)
             {
                 case 0:
@@ -1549,7 +1545,7 @@ namespace WFControlLib
                     // This writes the text box on every tick, even when nothing changed. The
                     // TextChanged handler then stores the same text again and moves the caret to
                     // the end.
-                    RenewLinevVal(Index);
+                    RenewLineVal(Index);
 
                 }
             }
@@ -1867,44 +1863,44 @@ namespace WFControlLib
         /// <summary>
         /// When checked, the text boxes are hidden and the buttons widened to 200. When unchecked,
         /// the boxes are shown and the buttons are set to 60, slightly narrower than the designer's
-        /// 62. The starting 150 is always overwritten.
+        /// 62.
         /// </summary>
         private void checkBoxResetCmdLineSize_CheckedChanged(object sender, EventArgs e)
         {
-            int x = 150;
+            int width;
             if (checkBoxResetCmdLineSize.Checked)
             {
-                x = 200;
+                width = 200;
                 groupBox1.Visible = false;
             }
             else
             {
-                x = 60;
+                width = 60;
                 groupBox1.Visible = true;
             }
 
             // The buttons are anchored Top|Right, so changing the width grows them leftward and
             // keeps their right edge fixed.
-            buttonL1.Width = x;
-            buttonL2.Width = x;
-            buttonL3.Width = x;
-            buttonL4.Width = x;
-            buttonL5.Width = x;
-            buttonL6.Width = x;
-            buttonL7.Width = x;
-            buttonL8.Width = x;
-            buttonL9.Width = x;
-            buttonL10.Width = x;
-            buttonL11.Width = x;
-            buttonL12.Width = x;
-            buttonL13.Width = x;
-            buttonL14.Width = x;
-            buttonL15.Width = x;
-            buttonL16.Width = x;
-            buttonL17.Width = x;
-            buttonL18.Width = x;
-            buttonL19.Width = x;
-            buttonL20.Width = x;
+            buttonL1.Width = width;
+            buttonL2.Width = width;
+            buttonL3.Width = width;
+            buttonL4.Width = width;
+            buttonL5.Width = width;
+            buttonL6.Width = width;
+            buttonL7.Width = width;
+            buttonL8.Width = width;
+            buttonL9.Width = width;
+            buttonL10.Width = width;
+            buttonL11.Width = width;
+            buttonL12.Width = width;
+            buttonL13.Width = width;
+            buttonL14.Width = width;
+            buttonL15.Width = width;
+            buttonL16.Width = width;
+            buttonL17.Width = width;
+            buttonL18.Width = width;
+            buttonL19.Width = width;
+            buttonL20.Width = width;
         }
 
        

@@ -86,7 +86,7 @@ namespace WFControlLib
         private int pointUseBytes = 1; //判断使用uint16\uint8
         private int pointUseBits = 8;
         private int pointDirection = 1;//方向，默认高位在前
-        private string cuveType = "";
+        private string curveType = "";
         //----曲线参数配置用----
         private const int supportSeries = 20;// 20条曲线
         private const int supportPointUseBytes = 2;
@@ -259,7 +259,7 @@ namespace WFControlLib
                 chartAreaIndexNow = value;
                 // Values of 6 or more are clamped to 5, the last area.
                 if (chartAreaIndexNow >= supportChartAreas)
-                    chartAreaIndexNow = 5;
+                    chartAreaIndexNow = supportChartAreas - 1;
 
             }
         }
@@ -508,13 +508,13 @@ namespace WFControlLib
         /// </summary>
         public string CurveType
         {
-            get { return cuveType; }
+            get { return curveType; }
             set
             {
-                cuveType = value;
+                curveType = value;
                 // The setter stores the raw value, and ChangeAllCurveType then replaces it with
                 // the normalised name. A null value throws at ToLower.
-                ChangeAllCurveType(cuveType);
+                ChangeAllCurveType(curveType);
             }
         }
         /// <summary>
@@ -666,8 +666,8 @@ namespace WFControlLib
         /// <param name="TitleString"></param>
         public void ChangeAreaTitle(uint AreaIndex, string TitleString)
         {
-            int AreaCount = chart1.Titles.Count;
-            if (AreaIndex < AreaCount)
+            int titleCount = chart1.Titles.Count;
+            if (AreaIndex < titleCount)
             {
                 setAreaTitle(AreaIndex, TitleString);
                 chart1.Titles[(int)AreaIndex].Text = TitleString;
@@ -683,8 +683,8 @@ namespace WFControlLib
         {
             // The bound is the number of titles, not the number of areas. It assumes both were
             // rebuilt with the same count.
-            int AreaCount = chart1.Titles.Count;
-            if (AreaIndex < AreaCount)
+            int titleCount = chart1.Titles.Count;
+            if (AreaIndex < titleCount)
             {
                 setAxisXTitle(AreaIndex, XTitleString);
                 chart1.ChartAreas[(int)AreaIndex].AxisX.Title = XTitleString;
@@ -693,8 +693,8 @@ namespace WFControlLib
         }
         public void ChangeAreaAxisYTitle(uint AreaIndex, string YTitleString)
         {
-            int AreaCount = chart1.Titles.Count;
-            if (AreaIndex < AreaCount)
+            int titleCount = chart1.Titles.Count;
+            if (AreaIndex < titleCount)
             {
                 setAxisYTitle(AreaIndex, YTitleString);
                 chart1.ChartAreas[(int)AreaIndex].AxisY.Title = YTitleString;
@@ -707,8 +707,7 @@ namespace WFControlLib
         private void chartInit()
         {
             //标题
-            string currentFile = "test System";
-            chart1.Titles[0].Text = currentFile;
+            chart1.Titles[0].Text = "test System";
 
             // The view size is set here and then set again to GridX further down. The later value
             // is the one that takes effect.
@@ -857,7 +856,7 @@ namespace WFControlLib
         public void RenewAreasTitle(uint SetTitleCount)
         {
             int titleCount = chart1.Titles.Count;
-            Console.WriteLine("renew TitleCount=" + titleCount);
+            Console.WriteLine("renew titleCount=" + titleCount);
             for (int i = 0; i < titleCount; i++)
             {
                 chart1.Titles.RemoveAt(0);
@@ -900,7 +899,7 @@ namespace WFControlLib
         /// 替换一整串 数据测试用
         /// </summary>
         /// <param name="AreasAmount"></param>
-        private void RenewAreaSeriesAndData552(int AreasAmount)
+        private void RenewAreaSeriesAndTestData(int AreasAmount)
         {
             System.Random ra = new Random();
             int seriesCount = chart1.Series.Count;
@@ -929,7 +928,7 @@ namespace WFControlLib
         /// 替换一整串数据
         /// </summary>
         /// <param name="AreasAmount"></param>
-        private void RenewAreaSeriesAndData55(int AreasAmount)
+        private void RenewAllSeriesAndData(int AreasAmount)
         {
             System.Random ra = new Random();
             int seriesCount = chart1.Series.Count;
@@ -1269,7 +1268,6 @@ namespace WFControlLib
         /// <returns></returns>
         public bool GetHideOneCurveFlag(int CurveIndex)
         {
-            bool res;
             if (CurveIndex >= supportSeries)
             {
                 CurveIndex = supportSeries - 1;
@@ -1278,8 +1276,7 @@ namespace WFControlLib
             {
                 CurveIndex = 0;
             }
-            res = LineHideFlag[CurveIndex];
-            return res;
+            return LineHideFlag[CurveIndex];
         }
 
         public bool HideOneCurve(int CurveIndex, bool flag)
@@ -1326,22 +1323,22 @@ namespace WFControlLib
             switch (CurveType.ToLower())
             {
                 case "spline":
-                    cuveType = "Spline";
+                    curveType = "Spline";
                     for (i = 0; i < lineAmountNow; i++)
                         chart1.Series[i].ChartType = SeriesChartType.Spline;
                     break;
                 case "line":
-                    cuveType = "Line";
+                    curveType = "Line";
                     for (i = 0; i < lineAmountNow; i++)
                         chart1.Series[i].ChartType = SeriesChartType.Line;
                     break;
                 case "column":
-                    cuveType = "Column";
+                    curveType = "Column";
                     for (i = 0; i < lineAmountNow; i++)
                         chart1.Series[i].ChartType = SeriesChartType.Column;
                     break;
                 default:
-                    cuveType = "Spline";
+                    curveType = "Spline";
                     for (i = 0; i < lineAmountNow; i++)
                         chart1.Series[i].ChartType = SeriesChartType.Spline;
                     break;
@@ -1361,19 +1358,19 @@ namespace WFControlLib
                     case "spline":
                         // Changing one curve also overwrites the stored type for all curves, so
                         // CurveType then reports the last curve that was changed.
-                        cuveType = "Spline";
+                        curveType = "Spline";
                         chart1.Series[CurveIndex].ChartType = SeriesChartType.Spline;
                         break;
                     case "line":
-                        cuveType = "Line";
+                        curveType = "Line";
                         chart1.Series[CurveIndex].ChartType = SeriesChartType.Line;
                         break;
                     case "column":
-                        cuveType = "Column";
+                        curveType = "Column";
                         chart1.Series[CurveIndex].ChartType = SeriesChartType.Column;
                         break;
                     default:
-                        cuveType = "Spline";
+                        curveType = "Spline";
                         chart1.Series[CurveIndex].ChartType = SeriesChartType.Spline;
                         break;
                 }
@@ -1384,10 +1381,10 @@ namespace WFControlLib
         /// </summary>
         private void CheckChartImageDir()
         {
-            System.IO.DirectoryInfo testSS = new System.IO.DirectoryInfo(ChartImageFileDir);
-            if (!testSS.Exists)
+            System.IO.DirectoryInfo imageDir = new System.IO.DirectoryInfo(ChartImageFileDir);
+            if (!imageDir.Exists)
             {
-                testSS.Create();
+                imageDir.Create();
             }
         }
         /// <summary>
@@ -1401,22 +1398,22 @@ namespace WFControlLib
             // DateTime.ToString depends on the current culture. Slashes, colons and spaces are
             // replaced so the timestamp can be used in a file name. Other culture-specific
             // characters are left as they are.
-            string filenamesmg = now.ToString();
-            filenamesmg = filenamesmg.Replace("/", "_");
-            filenamesmg = filenamesmg.Replace(":", "_");
-            filenamesmg = filenamesmg.Replace(" ", "_");
+            string timeStamp = now.ToString();
+            timeStamp = timeStamp.Replace("/", "_");
+            timeStamp = timeStamp.Replace(":", "_");
+            timeStamp = timeStamp.Replace(" ", "_");
             // The folder string is joined to the name as it stands, so SaveImageDirectory must end
             // with a separator. The default "TestToolData/image/" does.
-            string imgfilename = ChartImageFileDir + ChartImageFileName +filenamesmg+ ".png";
+            string imgfilename = ChartImageFileDir + ChartImageFileName +timeStamp+ ".png";
 
             // The folder is created before the file test and the save, so a missing folder does
             // not cause an error.
             CheckChartImageDir();
-            System.IO.FileInfo datafile_ss = new System.IO.FileInfo(imgfilename);
+            System.IO.FileInfo imageFile = new System.IO.FileInfo(imgfilename);
             // The timestamp only has one-second resolution, so a second save within the same
             // second is skipped. In that case the bare base name is returned instead of a path, so
             // callers cannot tell the two results apart by format.
-            if (datafile_ss.Exists)
+            if (imageFile.Exists)
             {
                 MessageBox.Show("文件：" + ChartImageFileName + "已存在，保存失败,已跳过", "提示");
                 return ChartImageFileName;
@@ -1631,7 +1628,7 @@ namespace WFControlLib
             for (i = 0; i < supportSeries; i++)
             {
                 LineHideFlag[i] = false;
-                LineYVal[i] = (double)0.0;
+                LineYVal[i] = 0.0;
                 // Areas start at 1 here, matching the one-based DisplayArea arguments used
                 // elsewhere.
                 LineDisplayArea[i] = 1;//曲线显示在第一个中

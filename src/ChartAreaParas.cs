@@ -24,7 +24,7 @@ namespace WFControlLib
                 chartAreaNumberNow = value;
                 // Values of 6 or more are clamped to 5, the last slot, so setting 9 stores 5.
                 if (chartAreaNumberNow >= supportChartAreas)
-                    chartAreaNumberNow = 5;
+                    chartAreaNumberNow = supportChartAreas - 1;
             }
 
         }
@@ -61,59 +61,58 @@ namespace WFControlLib
         public string getAreaName(UInt32 Index)
         {
             // An index of 6 or more is clamped to the last slot, so setAreaName(9, n) overwrites
-            // area 5. The literal 5 here and in every accessor must stay equal to
-            // supportChartAreas minus 1.
+            // area 5.
             if (Index >= supportChartAreas)
-                Index = 5;
+                Index = supportChartAreas - 1;
             return this.ChartAreaName[Index];
         }
 
         public void setAreaName(UInt32 Index, string name)
         {
             if (Index >= supportChartAreas)
-                Index = 5;
+                Index = supportChartAreas - 1;
             this.ChartAreaName[Index] = name;
         }
 
         public string getAreaTitle(UInt32 Index)
         {
             if (Index >= supportChartAreas)
-                Index = 5;
+                Index = supportChartAreas - 1;
             return this.chartAreaTitle[Index];
         }
 
         public void setAreaTitle(UInt32 Index, string title)
         {
             if (Index >= supportChartAreas)
-                Index = 5;
+                Index = supportChartAreas - 1;
             this.chartAreaTitle[Index] = title;
         }
 
         public string getAxisXTitle(UInt32 Index)
         {
             if (Index >= supportChartAreas)
-                Index = 5;
+                Index = supportChartAreas - 1;
             return axisXTitle[Index];
         }
 
         public void setAxisXTitle(UInt32 Index, string title)
         {
             if (Index >= supportChartAreas)
-                Index = 5;
+                Index = supportChartAreas - 1;
             this.axisXTitle[Index] = title;
         }
 
         public string getAxisYTitle(UInt32 Index)
         {
             if (Index >= supportChartAreas)
-                Index = 5;
+                Index = supportChartAreas - 1;
             return this.axisYTitle[Index];
         }
 
         public void setAxisYTitle(UInt32 Index, string title)
         {
             if (Index >= supportChartAreas)
-                Index = 5;
+                Index = supportChartAreas - 1;
             this.axisYTitle[Index] = title;
         }
     }

@@ -238,7 +238,7 @@ namespace WFControlLib
             // The array is always count bytes long; a missing mapping throws before it is returned.
             byte[] data = new byte[count];
 
-            int bytesRead = ReadBytesFromShareMemroy(data, 0, count, 0);
+            ReadBytesFromShareMemroy(data, 0, count, 0);
 
             return data;
         }

@@ -26,7 +26,6 @@ namespace WFControlLib
 
         private void buttonEnter_Click(object sender, EventArgs e)
         {
-            string str = textBoxBtnName.Text;
             // An empty entry, or the prompt text itself, is refused. The prompt is put in the box
             // and the dialog stays open.
             if (textBoxBtnName.Text == "") textBoxBtnName.Text = "请输入名称";

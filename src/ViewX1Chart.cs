@@ -856,7 +856,7 @@ namespace WFControlLib
         public void RenewAreasTitle(uint SetTitleCount)
         {
             int titleCount = chart1.Titles.Count;
-            Console.WriteLine("renew titleCount=" + titleCount);
+            Console.WriteLine("renew TitleCount=" + titleCount);
             for (int i = 0; i < titleCount; i++)
             {
                 chart1.Titles.RemoveAt(0);
